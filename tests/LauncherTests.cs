@@ -114,7 +114,7 @@ namespace x_Drawer_VerSelect.Tests
 			Install(Tekla, "21.1", "ProductVersion", "21.1.0", "TSVersionDir", "21.1");
 			LayOut("201", "2019");
 
-			await Task.Run(Program.Main);
+			await Task.Run(Program.Main, TestContext.Current.CancellationToken);
 			Assert.Equal("x_Drawer_201.exe\n", WaitForStarted());
 		}
 
