@@ -124,14 +124,15 @@ namespace x_Drawer_VerSelect.Tests
 			using (MainForm form = ShowForm())
 			{
 				ComboBox languages = (ComboBox)form.Controls["comboBox2"];
+				string[] translated = { "x_label1", "x_Button1", "x_Button2" };
 				Assert.Equal(new[] { "English", "Russian" }, languages.Items.Cast<string>());
 
 				languages.SelectedItem = "Russian";
 				Assert.Equal("ru", Program.LangID);
-				Assert.Equal(new[] { "Выберите рабочую\nверсию Tekla", "Выполнить", "Закрыть" }, new[] { "x_label1", "x_Button1", "x_Button2" }.Select(name => form.Controls[name].Text));
+				Assert.Equal(new[] { "Выберите рабочую\nверсию Tekla", "Выполнить", "Закрыть" }, translated.Select(name => form.Controls[name].Text));
 
 				languages.SelectedItem = "English";
-				Assert.Equal(new[] { "Select the working\nTekla version", "Run", "Close" }, new[] { "x_label1", "x_Button1", "x_Button2" }.Select(name => form.Controls[name].Text));
+				Assert.Equal(new[] { "Select the working\nTekla version", "Run", "Close" }, translated.Select(name => form.Controls[name].Text));
 			}
 		}
 	}
