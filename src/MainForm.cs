@@ -203,7 +203,8 @@ namespace x_Drawer_VerSelect
 				setupKey = setupKey.Substring(setupKey.IndexOf(@"\") + 1);
 
 				var setupSubKey = baseKey.OpenSubKey(setupKey);
-				if (setupSubKey != null && setupSubKey.GetValue("ProductVersion") != null)
+				if (setupSubKey != null && setupSubKey.GetValue("ProductVersion") != null
+					&& (setupSubKey.GetValue("TSVersionDir") ?? setupSubKey.GetValue("Version")) != null)
 				{
 					var dirObj = setupSubKey.GetValue("TSVersionDir");
 					var verObj = setupSubKey.GetValue("Version");
@@ -224,10 +225,9 @@ namespace x_Drawer_VerSelect
 					}
 					teklaVersion = teklaVersion.Replace(".", "");
 					teklaList.Add(teklaVersion);
-
-					subKey.Close();
-					setupSubKey.Close();
 				}
+				subKey.Close();
+				setupSubKey?.Close();
 			}
 		}
 		#endregion
