@@ -16,13 +16,13 @@ namespace x_Drawer_VerSelect
 		[DllImport("shlwapi.dll", CharSet = CharSet.Unicode)]
 		private static extern int StrCmpLogicalW(string psz1, string psz2);
 
-		private List<string> f_installedTekla = new List<string>();
+		private List<string> installedTekla = new List<string>();
 
 		public MainForm()
 		{
 			InitializeComponent();
 
-			f_installedTekla = InstalledTekla();
+			installedTekla = InstalledTekla();
 			if (Program.LangName == "" || Program.LangID == "")
 			{
 				CultureInfo culture = CultureInfo.InstalledUICulture;
@@ -75,35 +75,35 @@ namespace x_Drawer_VerSelect
 		{
 			comboBox1.Items.Clear();
 
-			string[] array = Directory.GetFiles(Application.StartupPath + "\\applications", "x_Drawer*.exe");
-			List<string> list = new List<string>();
-			foreach (string text in array)
+			string[] files = Directory.GetFiles(Application.StartupPath + "\\applications", "x_Drawer*.exe");
+			List<string> builds = new List<string>();
+			foreach (string file in files)
 			{
-				string text2 = Path.GetFileNameWithoutExtension(text);
-				text2 = text2.Replace("x_Drawer", "");
-				text2 = text2.Replace(".exe", "");
+				string version = Path.GetFileNameWithoutExtension(file);
+				version = version.Replace("x_Drawer", "");
+				version = version.Replace(".exe", "");
 				// "x_Drawer_2021" becomes "2021", so it can be matched against the registry
 				// versions.
-				text2 = text2.Replace("_", "");
-				if (f_installedTekla.Contains(text2))
+				version = version.Replace("_", "");
+				if (installedTekla.Contains(version))
 				{
 					// Three-digit versions get their dot back for display, so "201" shows as
 					// "20.1". Year versions like "2021" stay as they are.
-					if (text2.Length == 3)
+					if (version.Length == 3)
 					{
-						text2 = text2.Insert(2, ".");
+						version = version.Insert(2, ".");
 					}
-					list.Add("TeklaStructures " + text2);
+					builds.Add("TeklaStructures " + version);
 				}
 			}
 
 			// Logical comparison orders digit runs by numeric value rather than character by
 			// character.
-			list.Sort((string a, string b) =>
+			builds.Sort((string a, string b) =>
 			{
 				return StrCmpLogicalW(a, b);
 			});
-			comboBox1.Items.AddRange(list.ToArray());
+			comboBox1.Items.AddRange(builds.ToArray());
 			if (comboBox1.Items.Count > 0)
 			{
 				comboBox1.SelectedIndex = 0;
@@ -140,7 +140,7 @@ namespace x_Drawer_VerSelect
 		//Установленные версии тесклы
 		private List<string> InstalledTekla()
 		{
-			var teklakList = new List<string>();
+			var teklaList = new List<string>();
 
 			try
 			{
@@ -149,7 +149,7 @@ namespace x_Drawer_VerSelect
 				RegistryKey teklaKeyRoot = teklaRegRoot.OpenSubKey(@"SOFTWARE\Tekla\Structures");
 				if (teklaKeyRoot != null)
 				{
-					GetTeklaPath(teklaRegRoot, teklaKeyRoot, teklakList);
+					GetTeklaPath(teklaRegRoot, teklaKeyRoot, teklaList);
 					teklaKeyRoot.Close();
 				}
 				//x64
@@ -157,7 +157,7 @@ namespace x_Drawer_VerSelect
 				RegistryKey teklaKeyRoot64 = teklaRegRoot64.OpenSubKey(@"SOFTWARE\Tekla\Structures");
 				if (teklaKeyRoot64 != null)
 				{
-					GetTeklaPath(teklaRegRoot64, teklaKeyRoot64, teklakList);
+					GetTeklaPath(teklaRegRoot64, teklaKeyRoot64, teklaList);
 					teklaKeyRoot64.Close();
 				}
 
@@ -166,7 +166,7 @@ namespace x_Drawer_VerSelect
 				RegistryKey trimbleKeyRoot = trimbleRegRoot.OpenSubKey(@"SOFTWARE\Trimble\Tekla Structures");
 				if (trimbleKeyRoot != null)
 				{
-					GetTeklaPath(trimbleRegRoot, trimbleKeyRoot, teklakList);
+					GetTeklaPath(trimbleRegRoot, trimbleKeyRoot, teklaList);
 					trimbleKeyRoot.Close();
 				}
 				//x64
@@ -174,13 +174,13 @@ namespace x_Drawer_VerSelect
 				RegistryKey trimbleKeyRoot64 = trimbleRegRoot64.OpenSubKey(@"SOFTWARE\Trimble\Tekla Structures");
 				if (trimbleKeyRoot64 != null)
 				{
-					GetTeklaPath(trimbleRegRoot64, trimbleKeyRoot64, teklakList);
+					GetTeklaPath(trimbleRegRoot64, trimbleKeyRoot64, teklaList);
 					trimbleKeyRoot64.Close();
 				}
 			}
 			catch { }
 
-			return teklakList;
+			return teklaList;
 		}
 
 		//Получение версий tekla
