@@ -194,7 +194,7 @@ namespace x_Drawer_VerSelect
 			}
 			keyNames = key.GetSubKeyNames();
 
-			for (int i = 0, loopTo = keyNames.Length - 1; i <= loopTo; i++)
+			for (int i = 0; i < keyNames.Length; i++)
 			{
 				var subKey = key.OpenSubKey(keyNames[i]);
 				string setupKey = subKey.Name + "\\setup";
