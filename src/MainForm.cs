@@ -149,7 +149,7 @@ namespace x_Drawer_VerSelect
 				RegistryKey teklaKeyRoot = teklaRegRoot.OpenSubKey(@"SOFTWARE\Tekla\Structures");
 				if (teklaKeyRoot != null)
 				{
-					GetTeklaPath(teklaRegRoot, teklaKeyRoot, teklaList);
+					GetTeklaVersions(teklaRegRoot, teklaKeyRoot, teklaList);
 					teklaKeyRoot.Close();
 				}
 				//x64
@@ -157,7 +157,7 @@ namespace x_Drawer_VerSelect
 				RegistryKey teklaKeyRoot64 = teklaRegRoot64.OpenSubKey(@"SOFTWARE\Tekla\Structures");
 				if (teklaKeyRoot64 != null)
 				{
-					GetTeklaPath(teklaRegRoot64, teklaKeyRoot64, teklaList);
+					GetTeklaVersions(teklaRegRoot64, teklaKeyRoot64, teklaList);
 					teklaKeyRoot64.Close();
 				}
 
@@ -166,7 +166,7 @@ namespace x_Drawer_VerSelect
 				RegistryKey trimbleKeyRoot = trimbleRegRoot.OpenSubKey(@"SOFTWARE\Trimble\Tekla Structures");
 				if (trimbleKeyRoot != null)
 				{
-					GetTeklaPath(trimbleRegRoot, trimbleKeyRoot, teklaList);
+					GetTeklaVersions(trimbleRegRoot, trimbleKeyRoot, teklaList);
 					trimbleKeyRoot.Close();
 				}
 				//x64
@@ -174,7 +174,7 @@ namespace x_Drawer_VerSelect
 				RegistryKey trimbleKeyRoot64 = trimbleRegRoot64.OpenSubKey(@"SOFTWARE\Trimble\Tekla Structures");
 				if (trimbleKeyRoot64 != null)
 				{
-					GetTeklaPath(trimbleRegRoot64, trimbleKeyRoot64, teklaList);
+					GetTeklaVersions(trimbleRegRoot64, trimbleKeyRoot64, teklaList);
 					trimbleKeyRoot64.Close();
 				}
 			}
@@ -184,7 +184,7 @@ namespace x_Drawer_VerSelect
 		}
 
 		//Получение версий tekla
-		private void GetTeklaPath(RegistryKey baseKey, RegistryKey key, List<string> teklaList)
+		private void GetTeklaVersions(RegistryKey baseKey, RegistryKey key, List<string> teklaList)
 		{
 			string[] keyNames;
 
