@@ -1,12 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
-using System.Runtime.Versioning;
 using System.Windows.Forms;
 using x_Drawer_VerSelect.Controls;
-using Microsoft.Win32;
-using x_Drawer_VerSelect.Properties;
 
 namespace x_Drawer_VerSelect
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using x_Drawer_VerSelect.Properties;
 using Microsoft.Win32;
 using System.Diagnostics;
 using System.Xml;

@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Configuration;
 using System.Runtime.CompilerServices;
-using System.Runtime.Versioning;
 
 namespace x_Drawer_VerSelect.Properties
 {
